@@ -6,7 +6,7 @@ using SoapCore;
 var builder = WebApplication.CreateBuilder(args[1..]);
 builder.Services.AddSoapCore().AddSingleton(new ProductList(XDocument.Load(args[0])));
 var app = builder.Build();
-((IApplicationBuilder)app).UseSoapEndpoint<ProductList>("/ProductList.asmx", new SoapEncoderOptions());
+app.UseSoapEndpoint<ProductList>("/ProductList.asmx", new SoapEncoderOptions());
 app.Run();
 
 [ServiceContract]
